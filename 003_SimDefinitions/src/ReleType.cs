@@ -1,0 +1,11 @@
+namespace SimDefinitions
+{
+    /// <summary>
+    /// Byte-sized; NoType, 0, is what an unset value reads as.
+    /// </summary>
+    public enum ReleType: byte
+    {
+        NoType,
+        GS205T
+    }
+}
