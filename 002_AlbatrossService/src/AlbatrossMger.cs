@@ -1,7 +1,3 @@
-using Albatross;
-using Albatross.Misc;
-using Sismo.FlightSimMsgTypes;
-using SimCards64;
 using SimDefinitions;
 using SismoFlightSimModules;
 using System;
@@ -67,7 +63,7 @@ namespace AlbatrossService
             switch (iID)
             {
                     //PNL
-                case SimCardBoardID.PNL:
+                case SimCardBoardID.MotherBoard:
                   
                     if (TryActivateManagedForm(windowKey)) {
                         return;
@@ -80,8 +76,8 @@ namespace AlbatrossService
                         () => oSimCardMotherFrm.Show(oOwner!, sDen!));
                     break;
                 //Compu Inputs
-                case SimCardBoardID.CO1:
-                case SimCardBoardID.CO2:
+                case SimCardBoardID.Inp64_1:
+                case SimCardBoardID.Inp64_2:
                     if (TryActivateManagedForm(windowKey)) {
                         return;
                     }
@@ -93,8 +89,8 @@ namespace AlbatrossService
                         () => oSImCardInputs64Frm.Show(oOwner!, iID, sDen!));
                     break;
                 //Compu Ouputs
-                case SimCardBoardID.DI1:
-                case SimCardBoardID.DI2:
+                case SimCardBoardID.Out64_1:
+                case SimCardBoardID.Out64_2:
                     if (TryActivateManagedForm(windowKey)) {
                         return;
                     }
@@ -104,8 +100,8 @@ namespace AlbatrossService
                     ShowTrackedForm(windowKey, oSImCardOutputs16Frm,
                         () => oSImCardOutputs16Frm.Show(oOwner!, iID, sDen!));
                     break;
-                case SimCardBoardID.Se1:
-                case SimCardBoardID.Se2:
+                case SimCardBoardID.Displays32_1:
+                case SimCardBoardID.Displays32_2:
                     if (TryActivateManagedForm(windowKey)) {
                         return;
                     }
@@ -117,7 +113,7 @@ namespace AlbatrossService
                     break;
                 // The servo window is never tracked, so every request creates a new one. Whatever
                 // way Show ends, the restart handler is detached and the form disposed.
-                case SimCardBoardID.FMC:
+                case SimCardBoardID.Servos14:
                     //14 Servos
                     var oSimCardServos14Frm =
                            new SimCardServos14Frm(moSismoFlightSimModsMger!);

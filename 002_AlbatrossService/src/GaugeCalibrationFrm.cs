@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SimCards;
 using SimDefinitions;
+using SismoFlightSimModules;
 using ModulesCfg = SismoFlightSimModules.ModulesCfg;
 
 namespace AlbatrossService
@@ -81,11 +82,11 @@ namespace AlbatrossService
                 case "MIP":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.FLAPS;
                             this.CalibrateFlaps(lLines);
                             break;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.HBP;
                             this.CalibrateHBP(lLines);
                             break;
@@ -94,53 +95,53 @@ namespace AlbatrossService
                 case "FWD_Overhead":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.FUEL_TEMP;
                             this.CalibrateFuelTemp(lLines);
                             break;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.EGT;
                             this.CalibrateEGT(lLines);
                             break;
-                        case SimDefinitions.ServoNo.ThirdServo:
+                        case SimDefinitions.ServoNo.S3:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.CABIN_CLIMB;
                             this.CalibrateCabinClimb(lLines);
                             break;
-                        case SimDefinitions.ServoNo.Fourth:
+                        case SimDefinitions.ServoNo.S4:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.DIFF_PRESS;
                             this.CalibrateDiffPress(lLines);
                             break;
-                        case SimDefinitions.ServoNo.Fifth:
+                        case SimDefinitions.ServoNo.S5:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.CABIN_ALT;
                             this.CalibrateCabinAlt(lLines);
                             break;
-                        case SimDefinitions.ServoNo.Sixth:
+                        case SimDefinitions.ServoNo.S6:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.DUCT_PRESS_L;
                             this.CalibrateDuctPressL(lLines);
                             break;
-                        case SimDefinitions.ServoNo.Seventh:
+                        case SimDefinitions.ServoNo.S7:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.DUCT_PRESS_R;
                             this.CalibrateDuctPressR(lLines);
                             break;
-                        case SimDefinitions.ServoNo.Eighth:
+                        case SimDefinitions.ServoNo.S8:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.TEMP;
                             this.CalibrateTemp(lLines);
                             break;
-                        case SimDefinitions.ServoNo.Eleventh:
+                        case SimDefinitions.ServoNo.S11:
                             this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.VALVE;
                             this.CalibrateValve(lLines);
                             break;
                     }
                     break;
                 case "AFT_Overhead":
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1)
                     {
                         this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.OXY_PRESS;
                         this.CalibrateOxyPress(lLines);
                     }
                     break;
                 case "Pedestal":
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1)
                     {
                         this.miSelGauge = GaugeCalibrationFrm.SelectedGauge.RUDDER_TRIM;
                         this.CalibrateRudderTrim(lLines);
@@ -437,10 +438,10 @@ namespace AlbatrossService
                 case "MIP":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             ModulesCfg.WriteConfigField("FLAPS_POSITIONS", this.msCuGaugePos);
                             break;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             ModulesCfg.WriteConfigField("HBP_POSITIONS", this.msCuGaugePos);
                             break;
                     }
@@ -448,45 +449,45 @@ namespace AlbatrossService
                 case "FWD_Overhead":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             ModulesCfg.WriteConfigField("FUEL_TEMP_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             ModulesCfg.WriteConfigField("EGT_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.ThirdServo:
+                        case SimDefinitions.ServoNo.S3:
                             ModulesCfg.WriteConfigField("CABIN_CLIMB_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.Fourth:
+                        case SimDefinitions.ServoNo.S4:
                             ModulesCfg.WriteConfigField("DIFF_PRESS_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.Fifth:
+                        case SimDefinitions.ServoNo.S5:
                             ModulesCfg.WriteConfigField("CABIN_ALT_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.Sixth:
+                        case SimDefinitions.ServoNo.S6:
                             ModulesCfg.WriteConfigField("DUCT_PRESS_L_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.Seventh:
+                        case SimDefinitions.ServoNo.S7:
                             ModulesCfg.WriteConfigField("DUCT_PRESS_R_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.Eighth:
+                        case SimDefinitions.ServoNo.S8:
                             ModulesCfg.WriteConfigField("@TEMP_POSITIONS", this.msCuGaugePos);
                             return;
-                        case SimDefinitions.ServoNo.Eleventh:
+                        case SimDefinitions.ServoNo.S11:
                             ModulesCfg.WriteConfigField("VALVE_POSITIONS", this.msCuGaugePos);
                             return;
                         default:
                             return;
                     }
                 case "AFT_Overhead":
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1)
                     {
                         ModulesCfg.WriteConfigField("OXY_POSITIONS", this.msCuGaugePos);
                         break;
                     }
                     break;
                 case "Pedestal":
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1)
                     {
                         ModulesCfg.WriteConfigField("TRIM_POSITIONS", this.msCuGaugePos);
                         break;
@@ -508,11 +509,11 @@ namespace AlbatrossService
                 case "MIP":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             if ((int)this.miCuPos == 0)
                                 this.butPrev.Enabled = false;
                             break;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
@@ -524,63 +525,63 @@ namespace AlbatrossService
                 case "FWD_Overhead":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.ThirdServo:
+                        case SimDefinitions.ServoNo.S3:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Fourth:
+                        case SimDefinitions.ServoNo.S4:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Fifth:
+                        case SimDefinitions.ServoNo.S5:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Sixth:
+                        case SimDefinitions.ServoNo.S6:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Seventh:
+                        case SimDefinitions.ServoNo.S7:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Eighth:
+                        case SimDefinitions.ServoNo.S8:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Eleventh:
+                        case SimDefinitions.ServoNo.S11:
                             if ((int)this.miCuPos == 0)
                             {
                                 this.butPrev.Enabled = false;
@@ -590,14 +591,14 @@ namespace AlbatrossService
                     }
                     break;
                 case "AFT_Overhead":
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push && (int)this.miCuPos == 0)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (int)this.miCuPos == 0)
                     {
                         this.butPrev.Enabled = false;
                         break;
                     }
                     break;
                 case "Pedestal":
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push && (int)this.miCuPos == 0)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (int)this.miCuPos == 0)
                     {
                         this.butPrev.Enabled = false;
                         break;
@@ -623,7 +624,7 @@ namespace AlbatrossService
                 case "MIP":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             // Flaps has 9 pictures, so index 8 is the last one. Next is disabled
                             // there so the following click cannot index past the end.
                             if ((int)this.miCuPos == 8)
@@ -632,7 +633,7 @@ namespace AlbatrossService
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
@@ -644,63 +645,63 @@ namespace AlbatrossService
                 case "FWD_Overhead":
                     switch (this.miServoNo)
                     {
-                        case SimDefinitions.ServoNo.Push:
+                        case SimDefinitions.ServoNo.S1:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.SecondServo:
+                        case SimDefinitions.ServoNo.S2:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.ThirdServo:
+                        case SimDefinitions.ServoNo.S3:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Fourth:
+                        case SimDefinitions.ServoNo.S4:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Fifth:
+                        case SimDefinitions.ServoNo.S5:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Sixth:
+                        case SimDefinitions.ServoNo.S6:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Seventh:
+                        case SimDefinitions.ServoNo.S7:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Eighth:
+                        case SimDefinitions.ServoNo.S8:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
-                        case SimDefinitions.ServoNo.Eleventh:
+                        case SimDefinitions.ServoNo.S11:
                             if ((byte)1 == this.miCuPos)
                             {
                                 this.butNext.Enabled = false;
@@ -710,7 +711,7 @@ namespace AlbatrossService
                     }
                     break;
                 case "AFT_Overhead":
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push && (byte)1 == this.miCuPos)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (byte)1 == this.miCuPos)
                     {
                         this.butNext.Enabled = false;
                         break;
@@ -719,7 +720,7 @@ namespace AlbatrossService
                 case "Pedestal":
                     // Rudder trim has three pictures (left, zero, right), so index 2 is its last
                     // position. The other single-servo gauges stop at 1.
-                    if (this.miServoNo == SimDefinitions.ServoNo.Push && (byte)2 == this.miCuPos)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (byte)2 == this.miCuPos)
                     {
                         this.butNext.Enabled = false;
                         break;

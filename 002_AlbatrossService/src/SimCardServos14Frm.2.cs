@@ -2,14 +2,8 @@ using System;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System; 
-using System.Drawing; 
 using System.IO.Ports; 
-using System.Threading.Tasks; 
-using System.Windows.Forms; 
-using ExtensionMethods; 
 
-using SimCards64;
 using AlbatrossService.Properties;
 
 namespace AlbatrossService {

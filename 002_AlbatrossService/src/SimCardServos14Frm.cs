@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Threading;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 
 using SismoFlightSimModules;
 using SimDefinitions;
+using SimCards;
 
 using AlbatrossService.Properties;
 
@@ -14,6 +16,152 @@ namespace AlbatrossService
 {
   public partial class SimCardServos14Frm : Form
   {
+    private readonly SismoFlightSimModsMger moSismoFlightSimModsMger;
+    /// <summary>
+    /// Name of the Servos14 board the window tests.
+    /// </summary>
+    private string Den;
+    private bool mbDir1 = true, mbDir2 = true, mbDir3 = true, mbDir4 = true, mbDir9 = true;
+    private bool mbDir10 = true, mbDir11 = true, mbDir12 = true, mbDir13 = true, mbDir14 = true;
+    private bool mbPause1 = true, mbPause2 = true, mbPause3 = true, mbPause4 = true;
+    private bool mbPause10 = true, mbPause11 = true, mbPause12 = true, mbPause13 = true, mbPause14 = true;
+    private CancellationTokenSource moServo1TokenSrc, moServo2TokenSrc, moServo3TokenSrc, moServo4TokenSrc;
+    private CancellationTokenSource moServo10TokenSrc, moServo11TokenSrc, moServo12TokenSrc, moServo13TokenSrc, moServo14TokenSrc;
+    private CancellationToken oToken;
+
+    /// <summary>
+    /// Raised when the gauge calibration asks to restart the application.
+    /// </summary>
+    public event EventHandler<bool> RestartEvt;
+
+    public SimCardServos14Frm(SismoFlightSimModsMger oSismoFlightSimModsMger)
+    {
+      InitializeComponent();
+      moSismoFlightSimModsMger = oSismoFlightSimModsMger;
+    }
+
+    /// <summary>
+    /// Shows the window, modal, for the Servos14 board named sDen.
+    /// </summary>
+    public void Show(IWin32Window oOwner, string sEtMod, string sDen)
+    {
+      Den = sDen;
+      Text = "Servos14 - " + sDen;
+      ShowDialog(oOwner);
+    }
+
+    public void OnRestart(object sender, bool e)
+    {
+      RestartEvt?.Invoke(sender, e);
+    }
+
+    /// <summary>
+    /// Ends the servo's sweep and clears its token source, so Play can start a new one.
+    /// </summary>
+    private void StopServo(ref CancellationTokenSource oTokenSrc, TrackBar oBar)
+    {
+      try
+      {
+        oTokenSrc?.Cancel();
+      }
+      catch (ObjectDisposedException)
+      {
+        // The sweep has already ended and disposed it.
+      }
+      oTokenSrc = null;
+    }
+
+    /// <summary>
+    /// The sweep is not awaited: a fault is observed here so it is not lost.
+    /// </summary>
+    private static void ObserveServoTask(Task oTask, int iServo)
+    {
+      oTask.ContinueWith(t => Trace.TraceWarning("Servo {0} sweep ended: {1}", iServo, t.Exception.GetBaseException().Message),
+        TaskContinuationOptions.OnlyOnFaulted);
+    }
+
+    /// <summary>
+    /// Each value a slider takes is sent to its servo.
+    /// </summary>
+    private void trackBarServo_ValueChanged(object sender, EventArgs e)
+    {
+      TrackBar oBar = (TrackBar)sender;
+      (SimCardsMger.Find(Den) as ServosDaughter)?.SendServo((ServoNo)oBar.Tag, (byte)oBar.Value, 0);
+    }
+
+    private void cbServo_CheckedChanged(object sender, EventArgs e)
+    {
+      CheckBox cbServo = (CheckBox)sender;
+      (SimCardsMger.Find(Den) as ServosDaughter)?.ActivateServo((byte)(ServoNo)cbServo.Tag, cbServo.Checked);
+    }
+
+    //---------------------------------------------------------
+    #region Servo1 to Servo4
+    //---------------------------------------------------------
+    private void butPlay1_Click(object sender, EventArgs e)
+    {
+      if (moServo1TokenSrc == null)
+      {
+        moServo1TokenSrc = new CancellationTokenSource();
+        ObserveServoTask(Task.Run(DoServo1BackAndForth), 1);
+      }
+      PlayPause(cbServo1, butPlay1, ref mbPause1);
+    }
+
+    private void butPlay2_Click(object sender, EventArgs e)
+    {
+      if (moServo2TokenSrc == null)
+      {
+        moServo2TokenSrc = new CancellationTokenSource();
+        ObserveServoTask(Task.Run(DoServo2BackAndForth), 2);
+      }
+      PlayPause(cbServo2, butPlay2, ref mbPause2);
+    }
+
+    private void butPlay3_Click(object sender, EventArgs e)
+    {
+      if (moServo3TokenSrc == null)
+      {
+        moServo3TokenSrc = new CancellationTokenSource();
+        ObserveServoTask(Task.Run(DoServo3BackAndForth), 3);
+      }
+      PlayPause(cbServo3, butPlay3, ref mbPause3);
+    }
+
+    private void butPlay4_Click(object sender, EventArgs e)
+    {
+      if (moServo4TokenSrc == null)
+      {
+        moServo4TokenSrc = new CancellationTokenSource();
+        ObserveServoTask(Task.Run(DoServo4BackAndForth), 4);
+      }
+      PlayPause(cbServo4, butPlay4, ref mbPause4);
+    }
+
+    /// <summary>
+    /// Checks the servo and switches its sweep between play and pause, as butPlay10 does.
+    /// </summary>
+    private void PlayPause(CheckBox cbServo, Button butPlay, ref bool mbPause)
+    {
+      cbServo.Checked = true;
+      mbPause = (string)butPlay.Tag != "Play";
+      butPlay.Tag = mbPause ? "Play" : "Pause";
+      butPlay.Image = mbPause ? Resources.arrow_37_16w : Resources.pause_16w;
+    }
+
+    private void butDir1_Click(object sender, EventArgs e) => ToggleDir(butDir1, ref mbDir1);
+    private void butDir2_Click(object sender, EventArgs e) => ToggleDir(butDir2, ref mbDir2);
+    private void butDir3_Click(object sender, EventArgs e) => ToggleDir(butDir3, ref mbDir3);
+    private void butDir4_Click(object sender, EventArgs e) => ToggleDir(butDir4, ref mbDir4);
+
+    private void ToggleDir(Button butDir, ref bool mbDir)
+    {
+      mbDir = !mbDir;
+      butDir.Image = mbDir ? Resources.redo_2_16w : Resources.undo_2_16w;
+    }
+    //---------------------------------------------------------
+    #endregion
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>
@@ -49,6 +197,7 @@ namespace AlbatrossService
       // Stop stays disabled while no loop is running; butPlay10 enables it again when it starts
       // one.
       butStop10.Enabled = false;
+      butPlay10.Tag = "Play";
       // The field is passed by ref so StopServo can replace it. butPlay10 only starts a new loop
       // once the field is null again.
       StopServo(ref moServo10TokenSrc, trackBarServo10);
@@ -177,6 +326,7 @@ namespace AlbatrossService
 
       }));
       butStop11.Enabled = false;
+      butPlay11.Tag = "Play";
       StopServo(ref moServo11TokenSrc, trackBarServo11);
     }
 
@@ -280,6 +430,7 @@ namespace AlbatrossService
 
       }));
       butStop12.Enabled = false;
+      butPlay12.Tag = "Play";
       StopServo(ref moServo12TokenSrc, trackBarServo12);
     }
 
@@ -383,6 +534,7 @@ namespace AlbatrossService
 
       }));
       butStop13.Enabled = false;
+      butPlay13.Tag = "Play";
       StopServo(ref moServo13TokenSrc, trackBarServo13);
     }
 
@@ -486,6 +638,7 @@ namespace AlbatrossService
 
       }));
       butStop14.Enabled = false;
+      butPlay14.Tag = "Play";
       StopServo(ref moServo14TokenSrc, trackBarServo14);
     }
 
@@ -605,44 +758,44 @@ namespace AlbatrossService
     //---------------------------------------------------------
     private void butCal1_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo1);
+      OpenGaugeCalibration(ServoNo.S1);
     }
     private void butCal2_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo2);
+      OpenGaugeCalibration(ServoNo.S2);
     }
     private void butCal8_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo8);
+      OpenGaugeCalibration(ServoNo.S8);
     }
 
     //---------------------------------------------------------
     private void butCal3_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo3);
+      OpenGaugeCalibration(ServoNo.S3);
     }
     private void butCal4_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo4);
+      OpenGaugeCalibration(ServoNo.S4);
     }
     private void butCal5_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo5);
+      OpenGaugeCalibration(ServoNo.S5);
     }
 
     //---------------------------------------------------------
     private void butCal6_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo6);
+      OpenGaugeCalibration(ServoNo.S6);
     }
 
     private void butCal7_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo7);
+      OpenGaugeCalibration(ServoNo.S7);
     }
     private void butCal9_Click(object sender, EventArgs e)
     {
-      OpenGaugeCalibration(ServoNo.eServo11);
+      OpenGaugeCalibration(ServoNo.S11);
     }
 
     //---------------------------------------------------------

@@ -1,8 +1,5 @@
-using SimDefinitions64;
-using SimCards64;
 using System.Drawing;
 using System.Windows.Forms;
-using SismoFlightSimModules64;
 using System.Threading.Tasks;
 
 namespace AlbatrossService
