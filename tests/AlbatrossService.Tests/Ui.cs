@@ -59,8 +59,11 @@ namespace AlbatrossService.Tests
         /// </summary>
         public static IDisposable Drive(Action step)
         {
+            // Mono holds a timer back while its tick runs, so the step is posted to run on its own.
+            Control oPoster = new Control();
+            IntPtr hHandle = oPoster.Handle;
             System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 50 };
-            oTimer.Tick += (s, e) => step();
+            oTimer.Tick += (s, e) => oPoster.BeginInvoke(step);
             oTimer.Start();
             return oTimer;
         }
