@@ -148,17 +148,22 @@ namespace AlbatrossService
                     }
                     break;
             }
-            // A missing or empty field leaves GaugePosList empty. The slider then keeps its
-            // designer value and the needle gets no initial command. Next, Prev and Save index
-            // into that empty list and throw.
+            // A missing or empty field starts every picture at the slider's value, so Next, Prev
+            // and Save have a position to show and store. With no gauge chosen nothing is loaded.
             if (string.IsNullOrEmpty(this.msCuGaugePos))
-                return;
+            {
+                if (this.imagesList == null)
+                    return;
+                this.msCuGaugePos = string.Join(";", this.imagesList.Select(oImg => this.trackBarServo01.Value));
+            }
             this.AddPos(this.msCuGaugePos);
             // Shows the stored value for the first picture, zero-padded to three digits.
             this.lbServo.Text = ((int)this.GaugePosList[(int)this.miCuPos]).ToString("000");
             // The track bar range is 0 to 255, so a configured value outside that range makes this
             // assignment throw ArgumentOutOfRangeException and aborts Load.
             this.trackBarServo01.Value = this.GaugePosList[(int)this.miCuPos];
+            // The needle starts where the picture and the slider say.
+            this.TrySendServo((byte)this.GaugePosList[(int)this.miCuPos]);
         }
 
         /// <summary>
@@ -772,6 +777,9 @@ namespace AlbatrossService
             if (disposing && this.components != null)
                 this.components.Dispose();
             base.Dispose(disposing);
+            // Each Properties.Resources read made a new image for this dialog alone.
+            if (disposing && this.imagesList != null)
+                this.imagesList.ForEach(oImg => oImg.Dispose());
         }
 
         private void InitializeComponent()

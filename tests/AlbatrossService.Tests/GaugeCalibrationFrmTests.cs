@@ -80,5 +80,27 @@ namespace AlbatrossService.Tests
             CollectionAssert.AreEqual(new[] { "False/True/020", "True/True/128", "True/False/230", "False/True/020" }, lStates);
             Assert.AreEqual(20, oBoard.Values[1]);
         }
+
+        [Test]
+        public void MissingPositionsFieldStartsEveryPictureAtTheSlider()
+        {
+            string sConfig = Ui.NewConfig();
+            File.WriteAllText(sConfig, File.ReadAllText(sConfig).Replace("TRIM_POSITIONS=", "OLD_TRIM="));
+            var oBoard = Ui.Board(ConsFS.PEDESTAL);
+            var oFrm = new GaugeCalibrationFrm(new SismoApp());
+            var oAnswered = Ui.Answer(DialogResult.No);
+            oFrm.Shown += (s, e) =>
+            {
+                ((Button)oFrm.Controls["butNext"]).PerformClick();
+                Ui.Scroll((TrackBar)oFrm.Controls["trackBarServo01"], 66);
+                ((Button)oFrm.Controls["butSave"]).PerformClick();
+                oFrm.Close();
+            };
+
+            oFrm.Show(null, oBoard.Den, ServoNo.S1);
+
+            Assert.AreEqual(1, oAnswered());
+            StringAssert.Contains("TRIM_POSITIONS=0;66;0", File.ReadAllText(sConfig));
+        }
     }
 }
