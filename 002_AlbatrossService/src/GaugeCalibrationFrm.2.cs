@@ -219,7 +219,7 @@ namespace AlbatrossService
             // A missing field starts every picture at the slider's value, so Next, Prev and Save
             // have a position to show and store.
             if (string.IsNullOrEmpty(msCuGaugePos) && imagesList != null)
-                msCuGaugePos = string.Join(";", imagesList.Select(oImg => trackBarServo01.Value));
+                msCuGaugePos = string.Join(";", Enumerable.Repeat(trackBarServo01.Value, imagesList.Count));
 
             // Stored positions must lie in 0..255, the track-bar range set in the designer.
             // TrackBar.Value throws ArgumentOutOfRangeException for anything outside it.

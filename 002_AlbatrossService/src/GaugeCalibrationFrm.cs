@@ -154,7 +154,7 @@ namespace AlbatrossService
             {
                 if (this.imagesList == null)
                     return;
-                this.msCuGaugePos = string.Join(";", this.imagesList.Select(oImg => this.trackBarServo01.Value));
+                this.msCuGaugePos = string.Join(";", Enumerable.Repeat(this.trackBarServo01.Value, this.imagesList.Count));
             }
             this.AddPos(this.msCuGaugePos);
             // Shows the stored value for the first picture, zero-padded to three digits.

@@ -85,7 +85,7 @@ namespace AlbatrossService.Tests
         public void MissingPositionsFieldStartsEveryPictureAtTheSlider()
         {
             string sConfig = Ui.NewConfig();
-            File.WriteAllText(sConfig, File.ReadAllText(sConfig).Replace("TRIM_POSITIONS=", "OLD_TRIM="));
+            File.WriteAllText(sConfig, Ui.Config.Replace("TRIM_POSITIONS=", "OLD_TRIM="));
             var oBoard = Ui.Board(ConsFS.PEDESTAL);
             var oFrm = new GaugeCalibrationFrm(new SismoApp());
             var oAnswered = Ui.Answer(DialogResult.No);
