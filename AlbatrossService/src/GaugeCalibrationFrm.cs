@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using SimCards;
 using SimDefinitions;
 using SismoFlightSimModules;
-using ModulesCfg = SismoFlightSimModules.ModulesCfg;
 
 namespace AlbatrossService
 {
@@ -70,14 +69,12 @@ namespace AlbatrossService
             this.butPrev.Enabled = false;
             this.GaugePosList = new List<int>();
             this.Restart = false;
-            List<string> lLines = new List<string>();
             // The configuration file is read once into a list that every Calibrate method
             // searches. File.ReadLines throws if the path does not exist.
-            lLines = Enumerable.ToList<string>((IEnumerable<string>)File.ReadLines(SismoFlightSimModules.ModulesCfg.ConfigFilePath));
-            string msMod = this.msMod;
+            List<string> lLines = File.ReadLines(ModulesCfg.ConfigFilePath).ToList();
             // The module string and the servo number together pick the gauge. Any pair not listed
             // here leaves imagesList and the position string unset.
-            switch (msMod)
+            switch (this.msMod)
             {
                 case "MIP":
                     switch (this.miServoNo)
@@ -158,12 +155,12 @@ namespace AlbatrossService
             }
             this.AddPos(this.msCuGaugePos);
             // Shows the stored value for the first picture, zero-padded to three digits.
-            this.lbServo.Text = ((int)this.GaugePosList[(int)this.miCuPos]).ToString("000");
+            this.lbServo.Text = this.GaugePosList[this.miCuPos].ToString("000");
             // The track bar range is 0 to 255, so a configured value outside that range makes this
             // assignment throw ArgumentOutOfRangeException and aborts Load.
-            this.trackBarServo01.Value = this.GaugePosList[(int)this.miCuPos];
+            this.trackBarServo01.Value = this.GaugePosList[this.miCuPos];
             // The needle starts where the picture and the slider say.
-            this.TrySendServo((byte)this.GaugePosList[(int)this.miCuPos]);
+            this.TrySendServo((byte)this.GaugePosList[this.miCuPos]);
         }
 
         /// <summary>
@@ -180,7 +177,7 @@ namespace AlbatrossService
             // activated.
             if (servosDaughter == null)
             {
-                int num = (int)MessageBox.Show(oWnd, "The Servos14 daughter is no longer connected.", "Gauge calibration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(oWnd, "The Servos14 daughter is no longer connected.", "Gauge calibration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
@@ -189,8 +186,8 @@ namespace AlbatrossService
                 SimCardMother getMotherBoard = (SimCardMother)servosDaughter.GetMotherBoard;
                 if (getMotherBoard == null)
                 {
-                    int num = (int)MessageBox.Show(oWnd, "The SimCard motherboard is no longer connected.", "Gauge calibration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.moServosBoard = (ServosDaughter)null;
+                    MessageBox.Show(oWnd, "The SimCard motherboard is no longer connected.", "Gauge calibration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    this.moServosBoard = null;
                 }
                 else
                 {
@@ -210,7 +207,7 @@ namespace AlbatrossService
             ServosDaughter servosDaughter = this.moServosBoard ?? SimCardsMger.Find(this.msModDen) as ServosDaughter;
             if (servosDaughter == null)
             {
-                this.moServosBoard = (ServosDaughter)null;
+                this.moServosBoard = null;
                 return false;
             }
 
@@ -220,13 +217,13 @@ namespace AlbatrossService
                 // Only a positive result from SendServo counts as success. Callers ignore the
                 // result, so a failed send leaves the slider and label showing a value the needle
                 // never got.
-                return servosDaughter.SendServo(this.miServoNo, value, (byte)0) > 0;
+                return servosDaughter.SendServo(this.miServoNo, value, 0) > 0;
             }
             catch (ObjectDisposedException)
             {
                 // A disposed board is dropped from the cache so that the next send looks it up by
                 // name instead of hitting the same disposed object.
-                this.moServosBoard = (ServosDaughter)null;
+                this.moServosBoard = null;
                 return false;
             }
         }
@@ -263,20 +260,20 @@ namespace AlbatrossService
         {
             // Picture index i pairs with entry i of the positions string, so FLAPS_POSITIONS must
             // hold 9 values in this picture order.
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)FlapsPos.UP;
             this.imagesList = new List<Image>()
       {
-        (Image) Properties.Resources.flaps0,
-        (Image) Properties.Resources.flaps1,
-        (Image) Properties.Resources.flaps2,
-        (Image) Properties.Resources.flaps5,
-        (Image) Properties.Resources.flaps10,
-        (Image) Properties.Resources.flaps15,
-        (Image) Properties.Resources.flaps25,
-        (Image) Properties.Resources.flaps30,
-        (Image) Properties.Resources.flaps40
+        Properties.Resources.flaps0,
+        Properties.Resources.flaps1,
+        Properties.Resources.flaps2,
+        Properties.Resources.flaps5,
+        Properties.Resources.flaps10,
+        Properties.Resources.flaps15,
+        Properties.Resources.flaps25,
+        Properties.Resources.flaps30,
+        Properties.Resources.flaps40
       };
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "FLAPS_POSITIONS");
         }
 
@@ -284,91 +281,91 @@ namespace AlbatrossService
         {
             // Each two-picture gauge needs exactly two values in its positions field, in the same
             // order as its pictures.
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)HbpPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.hbp_0);
-            this.imagesList.Add((Image)Properties.Resources.hbp_4);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.hbp_0);
+            this.imagesList.Add(Properties.Resources.hbp_4);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "HBP_POSITIONS");
         }
 
         private void CalibrateFuelTemp(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)FuelTempPos._55;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.fueltemp_m55);
-            this.imagesList.Add((Image)Properties.Resources.fueltemp_55);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.fueltemp_m55);
+            this.imagesList.Add(Properties.Resources.fueltemp_55);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "FUEL_TEMP_POSITIONS");
         }
 
         private void CalibrateEGT(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)EgtPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.egt_0);
-            this.imagesList.Add((Image)Properties.Resources.egt_11);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.egt_0);
+            this.imagesList.Add(Properties.Resources.egt_11);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "EGT_POSITIONS");
         }
 
         private void CalibrateCabinClimb(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)CabinClimbPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.cabinclimb_0);
-            this.imagesList.Add((Image)Properties.Resources.cabinclimb_5);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.cabinclimb_0);
+            this.imagesList.Add(Properties.Resources.cabinclimb_5);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "CABIN_CLIMB_POSITIONS");
         }
 
         private void CalibrateDiffPress(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)DiffPressPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.diffpress_0);
-            this.imagesList.Add((Image)Properties.Resources.diffpress_10);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.diffpress_0);
+            this.imagesList.Add(Properties.Resources.diffpress_10);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "DIFF_PRESS_POSITIONS");
         }
 
         private void CalibrateCabinAlt(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)CabinAltPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.cabinalt_0);
-            this.imagesList.Add((Image)Properties.Resources.cabinalt_50);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.cabinalt_0);
+            this.imagesList.Add(Properties.Resources.cabinalt_50);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "CABIN_ALT_POSITIONS");
         }
 
         private void CalibrateDuctPressL(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)DuctPressPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.duct_press_L0);
-            this.imagesList.Add((Image)Properties.Resources.duct_press_L100);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.duct_press_L0);
+            this.imagesList.Add(Properties.Resources.duct_press_L100);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "DUCT_PRESS_L_POSITIONS");
         }
 
         private void CalibrateDuctPressR(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)DuctPressPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.duct_press_R0);
-            this.imagesList.Add((Image)Properties.Resources.duct_press_R100);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.duct_press_R0);
+            this.imagesList.Add(Properties.Resources.duct_press_R100);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "DUCT_PRESS_R_POSITIONS");
         }
 
         private void CalibrateTemp(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)TempPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.temp0);
-            this.imagesList.Add((Image)Properties.Resources.temp100);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.temp0);
+            this.imagesList.Add(Properties.Resources.temp100);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             // The key is used exactly as written here and in butSave. Both places must stay
             // identical.
             this.msCuGaugePos = gff.ReadField(lLines, "@TEMP_POSITIONS");
@@ -376,21 +373,21 @@ namespace AlbatrossService
 
         private void CalibrateValve(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)ValvePos.L;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.valve_l);
-            this.imagesList.Add((Image)Properties.Resources.valve_r);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.valve_l);
+            this.imagesList.Add(Properties.Resources.valve_r);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "VALVE_POSITIONS");
         }
 
         private void CalibrateOxyPress(List<string> lLines)
         {
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)OxyPos._0;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.oxypress_0);
-            this.imagesList.Add((Image)Properties.Resources.oxypress_20);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.oxypress_0);
+            this.imagesList.Add(Properties.Resources.oxypress_20);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "OXY_POSITIONS");
         }
 
@@ -398,12 +395,12 @@ namespace AlbatrossService
         {
             // Three pictures, ordered left, zero, right. TRIM_POSITIONS needs three values in that
             // order.
-            this.miCuPos = (byte)0;
+            this.miCuPos = (byte)RudderTrimPos.L;
             this.imagesList = new List<Image>();
-            this.imagesList.Add((Image)Properties.Resources.triml);
-            this.imagesList.Add((Image)Properties.Resources.trim0);
-            this.imagesList.Add((Image)Properties.Resources.trimr);
-            this.picGauge.Image = this.imagesList[(int)this.miCuPos];
+            this.imagesList.Add(Properties.Resources.triml);
+            this.imagesList.Add(Properties.Resources.trim0);
+            this.imagesList.Add(Properties.Resources.trimr);
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.msCuGaugePos = gff.ReadField(lLines, "TRIM_POSITIONS");
         }
 
@@ -414,7 +411,7 @@ namespace AlbatrossService
         /// </summary>
         public void AddPos(string sPosCfg)
         {
-            foreach (string str in sPosCfg.Split(new char[1] { ';' }))
+            foreach (string str in sPosCfg.Split(';'))
                 this.GaugePosList.Add(Convert.ToInt32(str));
         }
 
@@ -430,10 +427,10 @@ namespace AlbatrossService
             this.butSave.Enabled = false;
             // This is set before the write, so the restart prompt appears even if the write fails.
             this.Restart = true;
-            this.GaugePosList[(int)this.miCuPos] = Convert.ToInt32(this.lbServo.Text);
+            this.GaugePosList[this.miCuPos] = Convert.ToInt32(this.lbServo.Text);
             this.msCuGaugePos = "";
             foreach (int gaugePos in this.GaugePosList)
-                this.msCuGaugePos = this.msCuGaugePos + ((int)gaugePos).ToString() + ";";
+                this.msCuGaugePos = this.msCuGaugePos + gaugePos.ToString() + ";";
             // Removes the trailing separator. For example, [90, 120] is built as "90;120;" and
             // stored as "90;120". The list cannot be empty here, because the index access above
             // would already have thrown.
@@ -508,18 +505,18 @@ namespace AlbatrossService
         private void butPrev_Click(object sender, EventArgs e)
         {
             --this.miCuPos;
-            this.picGauge.Image = this.imagesList[(byte)this.miCuPos];
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             switch (this.msMod)
             {
                 case "MIP":
                     switch (this.miServoNo)
                     {
                         case SimDefinitions.ServoNo.S1:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)FlapsPos.UP)
                                 this.butPrev.Enabled = false;
                             break;
                         case SimDefinitions.ServoNo.S2:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)HbpPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
@@ -531,63 +528,63 @@ namespace AlbatrossService
                     switch (this.miServoNo)
                     {
                         case SimDefinitions.ServoNo.S1:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)FuelTempPos._55)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S2:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)EgtPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S3:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)CabinClimbPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S4:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)DiffPressPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S5:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)CabinAltPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S6:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)DuctPressPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S7:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)DuctPressPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S8:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)TempPos._0)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S11:
-                            if ((int)this.miCuPos == 0)
+                            if (this.miCuPos == (byte)ValvePos.L)
                             {
                                 this.butPrev.Enabled = false;
                                 break;
@@ -596,14 +593,14 @@ namespace AlbatrossService
                     }
                     break;
                 case "AFT_Overhead":
-                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (int)this.miCuPos == 0)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && this.miCuPos == (byte)OxyPos._0)
                     {
                         this.butPrev.Enabled = false;
                         break;
                     }
                     break;
                 case "Pedestal":
-                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (int)this.miCuPos == 0)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && this.miCuPos == (byte)RudderTrimPos.L)
                     {
                         this.butPrev.Enabled = false;
                         break;
@@ -612,9 +609,9 @@ namespace AlbatrossService
             }
             // Stepping back always leaves a later position, so Next is re-enabled.
             this.butNext.Enabled = true;
-            this.lbServo.Text = ((int)this.GaugePosList[(byte)this.miCuPos]).ToString("000");
-            this.trackBarServo01.Value = this.GaugePosList[(byte)this.miCuPos];
-            this.TrySendServo((byte)this.GaugePosList[(byte)this.miCuPos]);
+            this.lbServo.Text = this.GaugePosList[this.miCuPos].ToString("000");
+            this.trackBarServo01.Value = this.GaugePosList[this.miCuPos];
+            this.TrySendServo((byte)this.GaugePosList[this.miCuPos]);
         }
 
         /// <summary>
@@ -632,14 +629,14 @@ namespace AlbatrossService
                         case SimDefinitions.ServoNo.S1:
                             // Flaps has 9 pictures, so index 8 is the last one. Next is disabled
                             // there so the following click cannot index past the end.
-                            if ((int)this.miCuPos == 8)
+                            if (this.miCuPos == (byte)FlapsPos._40)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S2:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)HbpPos._4)
                             {
                                 this.butNext.Enabled = false;
                                 break;
@@ -651,63 +648,63 @@ namespace AlbatrossService
                     switch (this.miServoNo)
                     {
                         case SimDefinitions.ServoNo.S1:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)FuelTempPos.__55)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S2:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)EgtPos._11)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S3:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)CabinClimbPos._5)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S4:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)DiffPressPos._10)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S5:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)CabinAltPos._50)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S6:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)DuctPressPos._100)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S7:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)DuctPressPos._100)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S8:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)TempPos._100)
                             {
                                 this.butNext.Enabled = false;
                                 break;
                             }
                             break;
                         case SimDefinitions.ServoNo.S11:
-                            if ((byte)1 == this.miCuPos)
+                            if (this.miCuPos == (byte)ValvePos.R)
                             {
                                 this.butNext.Enabled = false;
                                 break;
@@ -716,7 +713,7 @@ namespace AlbatrossService
                     }
                     break;
                 case "AFT_Overhead":
-                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (byte)1 == this.miCuPos)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && this.miCuPos == (byte)OxyPos._20)
                     {
                         this.butNext.Enabled = false;
                         break;
@@ -725,20 +722,20 @@ namespace AlbatrossService
                 case "Pedestal":
                     // Rudder trim has three pictures (left, zero, right), so index 2 is its last
                     // position. The other single-servo gauges stop at 1.
-                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && (byte)2 == this.miCuPos)
+                    if (this.miServoNo == SimDefinitions.ServoNo.S1 && this.miCuPos == (byte)RudderTrimPos.R)
                     {
                         this.butNext.Enabled = false;
                         break;
                     }
                     break;
             }
-            this.picGauge.Image = this.imagesList[(byte)this.miCuPos];
+            this.picGauge.Image = this.imagesList[this.miCuPos];
             this.butPrev.Enabled = true;
-            this.lbServo.Text = ((int)this.GaugePosList[(byte)this.miCuPos]).ToString("000");
-            this.trackBarServo01.Value = this.GaugePosList[(byte)this.miCuPos];
+            this.lbServo.Text = this.GaugePosList[this.miCuPos].ToString("000");
+            this.trackBarServo01.Value = this.GaugePosList[this.miCuPos];
             // Sends the stored value so the needle moves to the configured position for this step
             // before the user adjusts it.
-            this.TrySendServo((byte)this.GaugePosList[(byte)this.miCuPos]);
+            this.TrySendServo((byte)this.GaugePosList[this.miCuPos]);
         }
 
         /// <summary>
@@ -760,7 +757,7 @@ namespace AlbatrossService
             {
                 // The question is asked only when Save was clicked at least once while the dialog
                 // was open. Closing after only moving the slider never raises RestartEvt.
-                if (!this.Restart || MessageBox.Show((IWin32Window)this, "Do you want to restart the application for the changes to take effect?", "Restart", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
+                if (!this.Restart || MessageBox.Show(this, "Do you want to restart the application for the changes to take effect?", "Restart", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
                     return;
                 this.RaiseRestartSafely();
             }
@@ -768,7 +765,7 @@ namespace AlbatrossService
             {
                 // The finally block drops the board reference even if the message box or a handler
                 // throws. A later Show then starts from a fresh lookup.
-                this.moServosBoard = (ServosDaughter)null;
+                this.moServosBoard = null;
             }
         }
 
@@ -797,7 +794,7 @@ namespace AlbatrossService
             ((ISupportInitialize)this.picGauge).BeginInit();
             this.SuspendLayout();
             this.trackBarServo01.Location = new Point(273, 49);
-            this.trackBarServo01.Maximum = (int)byte.MaxValue;
+            this.trackBarServo01.Maximum = byte.MaxValue;
             this.trackBarServo01.Name = "trackBarServo01";
             this.trackBarServo01.Size = new Size(251, 45);
             this.trackBarServo01.TabIndex = 99;
@@ -827,7 +824,7 @@ namespace AlbatrossService
             this.labLegend2.TabIndex = 107;
             this.labLegend2.Text = "Please move the below track-..";
             this.butPrev.FlatStyle = FlatStyle.Flat;
-            this.butPrev.Image = (Image)Properties.Resources.arrow_88_24b;
+            this.butPrev.Image = Properties.Resources.arrow_88_24b;
             this.butPrev.Location = new Point(421, 220);
             this.butPrev.Margin = new Padding(2);
             this.butPrev.Name = "butPrev";
@@ -837,7 +834,7 @@ namespace AlbatrossService
             this.butPrev.Click += new EventHandler(this.butPrev_Click);
             this.butSave.AutoSize = true;
             this.butSave.FlatStyle = FlatStyle.Flat;
-            this.butSave.Image = (Image)Properties.Resources.save_24b;
+            this.butSave.Image = Properties.Resources.save_24b;
             this.butSave.Location = new Point(475, 101);
             this.butSave.Margin = new Padding(2);
             this.butSave.Name = "butSave";
@@ -846,7 +843,7 @@ namespace AlbatrossService
             this.butSave.UseVisualStyleBackColor = true;
             this.butSave.Click += new EventHandler(this.butSave_Click);
             this.butNext.FlatStyle = FlatStyle.Flat;
-            this.butNext.Image = (Image)Properties.Resources.arrow_24_24b;
+            this.butNext.Image = Properties.Resources.arrow_24_24b;
             this.butNext.Location = new Point(475, 220);
             this.butNext.Margin = new Padding(2);
             this.butNext.Name = "butNext";
@@ -863,14 +860,14 @@ namespace AlbatrossService
             this.picGauge.TabStop = false;
             this.AutoScaleMode = AutoScaleMode.None;
             this.ClientSize = new Size(533, 261);
-            this.Controls.Add((Control)this.labLegend2);
-            this.Controls.Add((Control)this.labLegend1);
-            this.Controls.Add((Control)this.butPrev);
-            this.Controls.Add((Control)this.butSave);
-            this.Controls.Add((Control)this.butNext);
-            this.Controls.Add((Control)this.lbServo);
-            this.Controls.Add((Control)this.trackBarServo01);
-            this.Controls.Add((Control)this.picGauge);
+            this.Controls.Add(this.labLegend2);
+            this.Controls.Add(this.labLegend1);
+            this.Controls.Add(this.butPrev);
+            this.Controls.Add(this.butSave);
+            this.Controls.Add(this.butNext);
+            this.Controls.Add(this.lbServo);
+            this.Controls.Add(this.trackBarServo01);
+            this.Controls.Add(this.picGauge);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.Margin = new Padding(2);
