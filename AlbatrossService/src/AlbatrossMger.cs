@@ -95,10 +95,10 @@ namespace AlbatrossService
                         return;
                     }
 
-                    var oSImCardOutputs16Frm = new SImCardOutputs64Frm();
+                    var oSImCardOutputs64Frm = new SImCardOutputs64Frm();
 
-                    ShowTrackedForm(windowKey, oSImCardOutputs16Frm,
-                        () => oSImCardOutputs16Frm.Show(oOwner!, iID, sDen!));
+                    ShowTrackedForm(windowKey, oSImCardOutputs64Frm,
+                        () => oSImCardOutputs64Frm.Show(oOwner!, iID, sDen!));
                     break;
                 case SimCardBoardID.Displays32_1:
                 case SimCardBoardID.Displays32_2:
